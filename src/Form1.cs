@@ -11,6 +11,7 @@ namespace WindowsFormsApp2
     public partial class Form1 : Form
     {
         private string lastDirectory = AppDomain.CurrentDomain.BaseDirectory;
+        private string analyzedDirectory;
 
         public Form1()
         {
@@ -141,6 +142,7 @@ namespace WindowsFormsApp2
 
             TypeLbl.Text = vehicleClass;
             TypeLbl.ForeColor = Color.Green;
+            analyzedDirectory = path;
 
             string currentDirectory = AppDomain.CurrentDomain.BaseDirectory;
             // The vehicle class is used unchanged as a folder name under Configs next to the
@@ -188,14 +190,21 @@ namespace WindowsFormsApp2
             }
 
             Dictionary<string, string> configValues = ExtractConfigValues(configFilePath);
-            // The folder path is read again from the text box, so if it was edited after Analyze,
-            // the preset goes into a different folder's handling.meta.
-            string handlingMetaPath = Path.Combine(PathTxt.Text, "handling.meta");
+            // The preset goes into the folder whose vehicle class Analyze read, even if the text box
+            // was edited since.
+            string handlingMetaPath = Path.Combine(analyzedDirectory, "handling.meta");
 
             if (File.Exists(handlingMetaPath))
             {
-                ReplaceHandlingMetaValues(handlingMetaPath, configValues);
-                MessageBox.Show("Values replaced successfully.", "Success");
+                try
+                {
+                    ReplaceHandlingMetaValues(handlingMetaPath, configValues);
+                    MessageBox.Show("Values replaced successfully.", "Success");
+                }
+                catch (Exception ex)
+                {
+                    MessageBox.Show($"Error applying tune: {ex.Message}", "Error");
+                }
             }
             else
             {
