@@ -148,13 +148,13 @@ namespace WindowsFormsApp2
             // The vehicle class is used unchanged as a folder name under Configs next to the
             // executable.
             string folderName = TypeLbl.Text;
-            string temp = Path.Combine(currentDirectory, "Configs", folderName);
+            string configDirectory = Path.Combine(currentDirectory, "Configs", folderName);
 
-            if (Directory.Exists(temp))
+            if (Directory.Exists(configDirectory))
             {
                 // Only .txt files are listed, by name without extension; applyTuneBtn_Click adds
                 // ".txt" back to rebuild the path.
-                string[] txtFiles = Directory.GetFiles(temp, "*.txt");
+                string[] txtFiles = Directory.GetFiles(configDirectory, "*.txt");
                 listBox1.Items.Clear();
                 foreach (var file in txtFiles)
                 {
@@ -164,7 +164,7 @@ namespace WindowsFormsApp2
             }
             else
             {
-                MessageBox.Show($"The directory {temp} does not exist.", "Error");
+                MessageBox.Show($"The directory {configDirectory} does not exist.", "Error");
             }
         }
 
