@@ -144,11 +144,9 @@ namespace WindowsFormsApp2
             TypeLbl.ForeColor = Color.Green;
             analyzedDirectory = path;
 
-            string currentDirectory = AppDomain.CurrentDomain.BaseDirectory;
             // The vehicle class is used unchanged as a folder name under Configs next to the
             // executable.
-            string folderName = TypeLbl.Text;
-            string configDirectory = Path.Combine(currentDirectory, "Configs", folderName);
+            string configDirectory = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Configs", TypeLbl.Text);
 
             if (Directory.Exists(configDirectory))
             {
@@ -177,11 +175,9 @@ namespace WindowsFormsApp2
             }
 
             string selectedConfig = listBox1.SelectedItem.ToString();
-            string currentDirectory = AppDomain.CurrentDomain.BaseDirectory;
             // The preset folder comes from the label text, so after a reset it is "Configs\None",
             // and the existence check below reports the file as missing.
-            string folderName = TypeLbl.Text;
-            string configFilePath = Path.Combine(Path.Combine(currentDirectory, "Configs", folderName), selectedConfig + ".txt");
+            string configFilePath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Configs", TypeLbl.Text, selectedConfig + ".txt");
 
             if (!File.Exists(configFilePath))
             {
